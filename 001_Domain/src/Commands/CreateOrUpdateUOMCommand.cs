@@ -1,0 +1,13 @@
+using CommandProcessor.Command;
+using Data.Models;
+
+namespace Domain.Commands
+{
+    /// <summary>
+    /// Same shape as a unit of measure, carrying every stored field; one command serves both create
+    /// and update.
+    /// </summary>
+    public class CreateOrUpdateUOMCommand : UOM, ICommand
+    {
+    }
+}

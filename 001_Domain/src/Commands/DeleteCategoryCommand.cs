@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using CommandProcessor.Command;
+using Data.Models;
+namespace Domain.Commands
+{
+    /// <summary>
+    /// Inherits the whole category, though a delete handler may need only the key.
+    /// </summary>
+    public class DeleteCategoryCommand : Category, ICommand
+    {
+    }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using CommandProcessor.Command;
+using Core.Common;
+using Data.Infrastructure;
+using Data.Repositories;
+using Domain.Commands;
+using Domain.Properties;
+
+namespace Domain.Handlers
+{
+    /// <summary>
+    /// Rejects a currency command whose Name is null; no other field is checked.
+    /// </summary>
+    public class CanAddCurrency : IValidationHandler<CreateOrUpdateCurrencyCommand>
+    {
+        private readonly ICurrencyRepository  currencyRepository;
+
+        public CanAddCurrency(ICurrencyRepository currencyRepository, IUnitOfWork unitOfWork)
+        {
+            this.currencyRepository = currencyRepository;
+        }
+
+        public IEnumerable<ValidationResult> Validate(CreateOrUpdateCurrencyCommand command)
+        {
+            // Only null fails; an empty or blank Name passes this check.
+            if (command.Name == null)
+                yield return new ValidationResult("Name", string.Format(Resources.Name));
+        }
+
+        /// <summary>
+        /// Batch validation is not offered; callers must validate each command through Validate.
+        /// </summary>
+        public IEnumerable<ValidationResult> ValidateRange(IEnumerable<CreateOrUpdateCurrencyCommand> commands)
+        {
+            throw new System.NotSupportedException();
+        }
+    }
+}

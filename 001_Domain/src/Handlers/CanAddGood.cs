@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using CommandProcessor.Command;
+using Core.Common;
+using Data.Infrastructure;
+using Data.Repositories;
+using Domain.Commands;
+using Domain.Properties;
+
+namespace Domain.Handlers
+{
+    /// <summary>
+    /// Rejects a good command whose Name is null; no other field is checked.
+    /// </summary>
+    public class CanAddGood : IValidationHandler<CreateOrUpdateGoodCommand>
+    {
+        private readonly IGoodRepository goodRepository;
+
+        public CanAddGood(IGoodRepository goodRepository, IUnitOfWork unitOfWork)
+        {
+            this.goodRepository = goodRepository;
+        }
+
+        public IEnumerable<ValidationResult> Validate(CreateOrUpdateGoodCommand command)
+        {
+            // Only null fails; an empty or blank Name passes this check.
+            if (command.Name == null)
+                yield return new ValidationResult("Name", string.Format(Resources.Name));
+        }
+
+        /// <summary>
+        /// Batch validation is not offered; callers must validate each command through Validate.
+        /// </summary>
+        public IEnumerable<ValidationResult> ValidateRange(IEnumerable<CreateOrUpdateGoodCommand> commands)
+        {
+            throw new System.NotSupportedException();
+        }
+    }
+}
