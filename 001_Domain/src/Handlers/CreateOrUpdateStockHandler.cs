@@ -37,5 +37,13 @@ namespace Domain.Handlers
             this.unitOfWork.Commit();
             return new CommandResult(true);
         }
+
+        /// <summary>
+        /// Batch execution always throws NotSupportedException, as in the other create handlers.
+        /// </summary>
+        public ICommandResult ExecuteRange(System.Collections.Generic.IEnumerable<CreateOrUpdateStockCommand> commands)
+        {
+            throw new System.NotSupportedException();
+        }
     }
 }

@@ -39,5 +39,13 @@ namespace Domain.Handlers
             this.unitOfWork.Commit();
             return new CommandResult(true);
         }
+
+        /// <summary>
+        /// Batch execution always throws NotSupportedException, as in the other create handlers.
+        /// </summary>
+        public ICommandResult ExecuteRange(System.Collections.Generic.IEnumerable<CreateOrUpdateUOMCommand> commands)
+        {
+            throw new System.NotSupportedException();
+        }
     }
 }

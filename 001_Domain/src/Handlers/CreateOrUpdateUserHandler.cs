@@ -27,6 +27,7 @@ namespace Domain.Handlers
                 CompanyID = command.CompanyID,
                 CreatedDate = command.CreatedDate,
                 Email = command.Email,
+                UserName = command.UserName,
                 FullName = command.FullName,
                 GroupID = command.GroupID,
                 LastLoginDate = command.LastLoginDate,
@@ -40,6 +41,14 @@ namespace Domain.Handlers
                 this.userRepository.Update(user);
             this.unitOfWork.Commit();
             return new CommandResult(true);
+        }
+
+        /// <summary>
+        /// Batch execution always throws NotSupportedException, as in the other create handlers.
+        /// </summary>
+        public ICommandResult ExecuteRange(System.Collections.Generic.IEnumerable<CreateOrUpdateUserCommand> commands)
+        {
+            throw new System.NotSupportedException();
         }
     }
 }

@@ -1,0 +1,7 @@
+namespace CommandProcessor.Command
+{
+    public interface ICommandResult
+    {
+        bool Success { get; }
+    }
+}

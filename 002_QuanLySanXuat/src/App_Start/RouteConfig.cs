@@ -1,0 +1,23 @@
+using System.Web.Mvc;
+using System.Web.Routing;
+using QuanLySanXuat.Filters;
+
+namespace QuanLySanXuat
+{
+    public static class RouteConfig
+    {
+        public static void RegisterRoutes(RouteCollection routes)
+        {
+            routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
+            routes.MapRoute(
+                name: "Default",
+                url: "{controller}/{action}/{id}",
+                defaults: new { controller = "Home", action = "Index", id = UrlParameter.Optional });
+        }
+
+        public static void RegisterGlobalFilters(GlobalFilterCollection filters)
+        {
+            filters.Add(new InitializeSimpleMembershipAttribute());
+        }
+    }
+}

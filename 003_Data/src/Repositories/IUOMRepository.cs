@@ -1,0 +1,9 @@
+using Data.Infrastructure;
+using Data.Models;
+
+namespace Data.Repositories
+{
+    public interface IUOMRepository : IRepository<UOM>
+    {
+    }
+}
