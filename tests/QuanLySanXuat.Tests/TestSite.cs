@@ -22,10 +22,11 @@ namespace QuanLySanXuat.Tests
             var folder = Path.Combine(Path.GetTempPath(), "QuanLySanXuat.Tests." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             AppDomain.CurrentDomain.SetData("DataDirectory", folder);
-            // Once a request exists, Mono's System.Web reads config as the site's: point it at the web root.
+            // Once a request exists, Mono's System.Web reads config as a hosted site's: from the web root.
             var root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../002_QuanLySanXuat/src"));
             AppDomain.CurrentDomain.SetData(".appPath", root);
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".:!MonoAspNetHostedApp!:.", "yes");
             Bootstrapper.Run();
             Container = Bootstrapper.BuildContainer();
         }
