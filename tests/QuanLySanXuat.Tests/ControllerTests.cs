@@ -61,7 +61,7 @@ namespace QuanLySanXuat.Tests
             Assert.DoesNotContain(rows, x => Id(x) == alpha || Id(x) == beta);
         }
 
-        private static void Good(Action<CreateOrUpdateGoodCommand> refer, int id)
+        private static void Good(Action<CreateOrUpdateGoodCommand> refer)
         {
             var good = new CreateOrUpdateGoodCommand { Code = "G", Name = "Good", ProductTypeID = 1, UOMID = 1 };
             refer(good);
@@ -72,14 +72,14 @@ namespace QuanLySanXuat.Tests
         public void Category_screen_does_its_jobs()
         {
             Screen<CategoryController, Category>((c, id, n) => c.Save(id, n, "mô tả", "K"), x => x.Name,
-                id => Good(g => g.CategoryID = id, id));
+                id => Good(g => g.CategoryID = id));
         }
 
         [Fact]
         public void ProductType_screen_does_its_jobs()
         {
             Screen<ProductTypeController, ProductType>((c, id, n) => c.Save(id, n, "mô tả", "K", 1), x => x.Name,
-                id => Good(g => g.ProductTypeID = id, id));
+                id => Good(g => g.ProductTypeID = id));
         }
 
         [Fact]
