@@ -17,8 +17,6 @@ namespace QuanLySanXuat.Tests
     {
         private static readonly DateTime Day = new DateTime(2026, 12, 14, 8, 30, 0);
 
-        private static int Id(object entity) => (int)entity.GetType().GetProperty("ID").GetValue(entity);
-
         private static T Bus<T>(Func<ICommandBus, T> call) => InScope(s => call(s.Resolve<ICommandBus>()));
 
         private static T[] Rows<T>() where T : class => InScope(s => s.Resolve<IRepository<T>>().GetAll().ToArray());
@@ -37,18 +35,18 @@ namespace QuanLySanXuat.Tests
             Assert.Equal(values(command), values(first));
 
             change(command);
-            command.GetType().GetProperty("ID").SetValue(command, Id(first));
+            SetId(command, Id(first));
             var count = Rows<T>().Length;
             Bus(bus => bus.Submit(command));
             Assert.Equal(count, Rows<T>().Length);
             Assert.Equal(values(command), values(Rows<T>().Single(x => Id(x) == Id(first))));
 
-            command.GetType().GetProperty("ID").SetValue(command, 0);
+            SetId(command, 0);
             Bus(bus => bus.Submit(command));
             Bus(bus => bus.Submit(command));
             var ours = Rows<T>().Select(Id).Where(id => id >= Id(first)).OrderBy(id => id).ToArray();
             Assert.Equal(3, ours.Length);
-            var deletes = ours.Take(2).Select(id => { var d = new TDelete(); typeof(TDelete).GetProperty("ID").SetValue(d, id); return d; });
+            var deletes = ours.Take(2).Select(id => { var d = new TDelete(); SetId(d, id); return d; });
             Bus(bus => bus.SubmitRange(deletes.ToList()));
             Assert.Equal(new[] { ours[2] }, Rows<T>().Select(Id).Where(id => id >= Id(first)));
         }

@@ -19,8 +19,6 @@ namespace QuanLySanXuat.Tests
     {
         private static List<T> Rows<T>(object result) => ((IEnumerable<T>)((ViewResultBase)result).Model).ToList();
 
-        private static int Id(object entity) => (int)entity.GetType().GetProperty("ID").GetValue(entity);
-
         /// <summary>
         /// Runs one screen's jobs, each action in a web request of its own: save twice, update in
         /// place, refuse an empty name, answer a referred-to row as JSON, search, page and remove.

@@ -31,6 +31,10 @@ namespace QuanLySanXuat.Tests
             Container = Bootstrapper.BuildContainer();
         }
 
+        public static int Id(object entity) => (int)entity.GetType().GetProperty("ID").GetValue(entity);
+
+        public static void SetId(object entity, int id) => entity.GetType().GetProperty("ID").SetValue(entity, id);
+
         /// <summary>One scope of work outside a web request, as a caller of the bus has it.</summary>
         public static T InScope<T>(Func<ILifetimeScope, T> work)
         {

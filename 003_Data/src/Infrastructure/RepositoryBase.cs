@@ -14,14 +14,13 @@ namespace Data.Infrastructure
     public abstract class RepositoryBase<T> : IRepository<T> where T : class
     {
         private readonly IDatabaseFactory databaseFactory;
-        private QuanLySanXuatContext dataContext;
 
         protected RepositoryBase(IDatabaseFactory databaseFactory)
         {
             this.databaseFactory = databaseFactory;
         }
 
-        protected QuanLySanXuatContext DataContext => dataContext ?? (dataContext = databaseFactory.Get());
+        protected QuanLySanXuatContext DataContext => databaseFactory.Get();
 
         protected IDbSet<T> DbSet => DataContext.Set<T>();
 
