@@ -85,12 +85,15 @@ namespace QuanLySanXuat.Tests
         {
             Screen<ContactController, Contact>((c, id, n) => c.Save(id, "C", n, "d", "a@x.vn", "1", "Q1", "B", "Huế", "VN", "2", 1, "w"), x => x.ContactName,
                 id => InScope(s => s.Resolve<ICommandBus>().Submit(new CreateOrUpdatePurchaseCommand { Code = "P", ContactID = id })));
+            Assert.Equal(9, Rows<Contact>(Request<ContactController>(c => c.Search("C"))).Count);
         }
 
         [Fact]
         public void Currency_screen_does_its_jobs_through_Save()
         {
             Screen<CurrencyController, Currency>((c, id, n) => c.Save(new CurrencyFormModels { ID = id, Code = "VND", Name = n, Descripttion = "d", ForeignExchange = 1.5, Symbol = "₫" }), x => x.Name);
+            Assert.Equal(9, Rows<Currency>(Request<CurrencyController>(c => c.Search("VND"))).Count);
+            Assert.Equal(9, Rows<Currency>(Request<CurrencyController>(c => c.Search("₫"))).Count);
         }
 
         [Fact]

@@ -85,7 +85,7 @@ namespace QuanLySanXuat.Controllers {
         {
             var contactList = string.IsNullOrEmpty(Name) ? contactRepository.GetAll()
                 : contactRepository.GetMany(x => x.ContactName.Contains(Name)
-            || x.Description.Contains(Name) || x.Description.Contains(Name));
+            || x.Description.Contains(Name) || x.Code.Contains(Name));
             return PartialView("_ContactList", contactList.ToPagedList(1, 10));
         }
         [HttpGet]

@@ -100,7 +100,7 @@ namespace QuanLySanXuat.Controllers {
         {
             var currencyList = string.IsNullOrEmpty(Name) ? CurrencyRepository.GetAll()
                 : CurrencyRepository.GetMany(x => x.Name.Contains(Name)
-            || x.Descripttion.Contains(Name) || x.Descripttion.Contains(Name));
+            || x.Descripttion.Contains(Name) || x.Code.Contains(Name) || x.Symbol.Contains(Name));
             return PartialView("_CurrencyList", currencyList.ToPagedList(1, 10));
         }
         [HttpGet]
