@@ -9,16 +9,15 @@ using Domain.Properties;
 namespace Domain.Handlers
 {
     /// <summary>
-    /// Rejects a product type command whose Name is null; the field keeps its categoryRepository
-    /// name.
+    /// Rejects a product type command whose Name is null; no other field is checked.
     /// </summary>
     public class CanAddProductType : IValidationHandler<CreateOrUpdateProductTypeCommand>
     {
-        private readonly IProductTypeRepository  categoryRepository;
+        private readonly IProductTypeRepository productTypeRepository;
 
-        public CanAddProductType(IProductTypeRepository   categoryRepository, IUnitOfWork unitOfWork)
+        public CanAddProductType(IProductTypeRepository productTypeRepository, IUnitOfWork unitOfWork)
         {
-            this.categoryRepository = categoryRepository;
+            this.productTypeRepository = productTypeRepository;
         }
 
         public IEnumerable<ValidationResult> Validate(CreateOrUpdateProductTypeCommand command)

@@ -7,16 +7,15 @@ using Domain.Commands;
 namespace Domain.Handlers
 {
     /// <summary>
-    /// Saves a category, adding it when ID is 0 and updating it otherwise; the field is named
-    /// companyRepository but holds the category repository.
+    /// Saves a category, adding it when ID is 0 and updating it otherwise.
     /// </summary>
     public class CreateOrUpdateCategoryHandler : ICommandHandler<CreateOrUpdateCategoryCommand>
     {
-        private readonly ICategoryRepository companyRepository;
+        private readonly ICategoryRepository categoryRepository;
         private readonly IUnitOfWork unitOfWork;
-        public CreateOrUpdateCategoryHandler(ICategoryRepository companyRepository, IUnitOfWork unitOfWork)
+        public CreateOrUpdateCategoryHandler(ICategoryRepository categoryRepository, IUnitOfWork unitOfWork)
         {
-            this.companyRepository = companyRepository;
+            this.categoryRepository = categoryRepository;
             this.unitOfWork = unitOfWork;
         }
         /// <summary>
@@ -33,8 +32,8 @@ namespace Domain.Handlers
                 Remark = command.Remark
             };
             // ID 0 means insert; any non-zero ID is passed to Update.
-            if (requestModel.ID == 0) companyRepository.Add(requestModel);
-            else companyRepository.Update(requestModel);
+            if (requestModel.ID == 0) categoryRepository.Add(requestModel);
+            else categoryRepository.Update(requestModel);
             // Nothing is stored until Commit; the result is always true once Commit returns.
             unitOfWork.Commit();
             return new CommandProcessor.Command.CommandResult(true);

@@ -7,16 +7,15 @@ using Domain.Commands;
 namespace Domain.Handlers
 {
     /// <summary>
-    /// Saves a product type, adding it when ID is 0 and updating it otherwise; the field is named
-    /// companyRepository but holds the product type repository.
+    /// Saves a product type, adding it when ID is 0 and updating it otherwise.
     /// </summary>
     public class CreateOrUpdateProductTypeHandler : ICommandHandler<CreateOrUpdateProductTypeCommand>
     {
-        private readonly IProductTypeRepository companyRepository;
+        private readonly IProductTypeRepository productTypeRepository;
         private readonly IUnitOfWork unitOfWork;
-        public CreateOrUpdateProductTypeHandler(IProductTypeRepository companyRepository, IUnitOfWork unitOfWork)
+        public CreateOrUpdateProductTypeHandler(IProductTypeRepository productTypeRepository, IUnitOfWork unitOfWork)
         {
-            this.companyRepository = companyRepository;
+            this.productTypeRepository = productTypeRepository;
             this.unitOfWork = unitOfWork;
         }
         /// <summary>
@@ -34,8 +33,8 @@ namespace Domain.Handlers
                 Status = command.Status
             };
             // ID 0 selects Add; any non-zero ID selects Update.
-            if (requestModel.ID == 0) companyRepository.Add(requestModel);
-            else companyRepository.Update(requestModel);
+            if (requestModel.ID == 0) productTypeRepository.Add(requestModel);
+            else productTypeRepository.Update(requestModel);
             // Stored only on Commit; the result is always true once Commit returns.
             unitOfWork.Commit();
             return new CommandProcessor.Command.CommandResult(true);
