@@ -61,8 +61,7 @@ namespace QuanLySanXuat.Controllers {
         [HttpPost]
         public ActionResult Save(CurrencyFormModels frm)
         {
-            CurrencyFormModels model = new CurrencyFormModels() {ID=frm.ID,Code=frm.Code,Descripttion=frm.Descripttion,ForeignExchange=frm.ForeignExchange,HomeExchange=frm.HomeExchange,IsDefault=frm.IsDefault,Name=frm.Name,Status=frm.Status,Symbol=frm.Symbol };
-           var command = Mapper.Map<CurrencyFormModels, CreateOrUpdateCurrencyCommand>(model);
+           var command = Mapper.Map<CurrencyFormModels, CreateOrUpdateCurrencyCommand>(frm);
             var results = commandBus.Validate(command);
             ModelState.AddModelErrors(results);
             if (ModelState.IsValid)
