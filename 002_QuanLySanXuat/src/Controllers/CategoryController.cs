@@ -78,8 +78,8 @@ namespace QuanLySanXuat.Controllers
                 commands.Add(command);
             }
             var res = commandBus.SubmitRange(commands);
-            var SPList = categoryRepository.GetAll();
-            return PartialView("_CategoryList", SPList.ToPagedList(1, 10));
+            var NhomList = categoryRepository.GetAll();
+            return PartialView("_CategoryList", NhomList.ToPagedList(1, 10));
 
         }
 
